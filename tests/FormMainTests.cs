@@ -51,7 +51,7 @@ namespace commHelp.Tests
         }
 
         // As Program.Main: the arguments go to ARG0/ARG1, then the form is shown.
-        private Form_Main Start(string caller, string term = "")
+        private Form_Main Start(string caller, string term = "", EventHandler statusChanged = null)
         {
             Settings settings = new Settings();
             settings.ARG0 = caller;
@@ -60,6 +60,7 @@ namespace commHelp.Tests
 
             Form_Main form = new Form_Main();
             forms.Add(form);
+            Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Msg").TextChanged += statusChanged;
             form.Show();
             Pump(() => !Browser(form).IsBusy);
             return form;
@@ -113,9 +114,43 @@ namespace commHelp.Tests
             return shown;
         }
 
+        private static string Status(Form_Main form)
+        {
+            return Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Msg").Text;
+        }
+
+        // The pages that result.html links, read back in KSC5601 as it is written.
+        private static IEnumerable<string> ResultLinks(string helpFolder)
+        {
+            string result = File.ReadAllText(helpFolder + "result.html", Encoding.GetEncoding("KSC5601"));
+            return result.Split('"').Where(s => s.EndsWith(".html")).Select(Path.GetFileName);
+        }
+
         private static Color Pixel(Image image)
         {
             return ((Bitmap)image).GetPixel(8, 8);
+        }
+
+        [Fact]
+        public void Program_keeps_the_arguments_in_the_settings_and_opens_the_help_window()
+        {
+            string title = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 })
+            {
+                timer.Tick += delegate
+                {
+                    Form_Main form = Application.OpenForms.OfType<Form_Main>().FirstOrDefault();
+                    if (form == null || Browser(form).IsBusy) return;
+                    title = form.Text;
+                    form.Dispose();
+                };
+                timer.Start();
+                typeof(Form_Main).Assembly.GetType("commHelp.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "IntegrationViewer" } });
+            }
+
+            Assert.Equal("통합뷰어 도움말", title);
+            Assert.Equal("IntegrationViewer", new Settings().ARG0);
+            Assert.Equal("", new Settings().ARG1);
         }
 
         [Fact]
@@ -124,27 +159,12 @@ namespace commHelp.Tests
             Form_Main form = Start("foo");
 
             Assert.Equal("프로그램을 알 수 없는 도움말", form.Text);
-            Assert.Equal("도움말 호출한 프로그램에서 정보를 받지 못했습니다.", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Msg").Text);
+            Assert.Equal("도움말 호출한 프로그램에서 정보를 받지 못했습니다.", Status(form));
             Assert.False(Get<ToolStrip>(form, "toolStrip1").Enabled);
             Assert.False(Get<ToolStrip>(form, "toolStrip2").Enabled);
             TreeView tree = Get<TreeView>(form, "treeView_Index");
             Assert.Single(tree.Nodes);
             Assert.Empty(tree.Nodes[0].Nodes);
-        }
-
-        private static Uri Page(string path)
-        {
-            return new Uri(path);
-        }
-
-        private static string Status(Form_Main form)
-        {
-            return Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Msg").Text;
-        }
-
-        private static string ResultPage(string helpFolder)
-        {
-            return File.ReadAllText(helpFolder + "result.html", Encoding.GetEncoding("KSC5601"));
         }
 
         [Theory]
@@ -154,20 +174,13 @@ namespace commHelp.Tests
         [InlineData("KOPATENTIN3.0", "서열목록작성기 도움말", @"C:\KIPONET\KOPATENTIN3.0\help\")]
         public void Known_caller_shows_its_help_home_page_and_table_of_contents(string caller, string title, string helpFolder)
         {
-            Settings settings = new Settings();
-            settings.ARG0 = caller;
-            settings.Save();
-            Form_Main form = new Form_Main();
-            forms.Add(form);
             List<string> messages = new List<string>();
-            Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Msg").TextChanged += (s, e) => messages.Add(((ToolStripItem)s).Text);
-            form.Show();
-            Pump(() => !Browser(form).IsBusy);
+            Form_Main form = Start(caller, "", (s, e) => messages.Add(((ToolStripItem)s).Text));
 
             Assert.Equal(title, form.Text);
             // The start message comes first; the browser's status text then shows the page loading.
             Assert.Equal(new[] { title + "을 시작합니다.", helpFolder + "welcom.html" }, messages);
-            Assert.Equal(Page(helpFolder + "welcom.html"), Browser(form).Url);
+            Assert.Equal(new Uri(helpFolder + "welcom.html"), Browser(form).Url);
             Assert.True(Get<ToolStrip>(form, "toolStrip1").Enabled);
             Assert.True(Get<ToolStrip>(form, "toolStrip2").Enabled);
 
@@ -211,11 +224,11 @@ namespace commHelp.Tests
 
             tree.SelectedNode = tree.Nodes.Find("INTRO", true)[0];
             Pump(() => !Browser(form).IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "intro.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "intro.html"), Browser(form).Url);
 
             tree.SelectedNode = tree.Nodes.Find("WRITE", true)[0];
             Assert.False(Browser(form).IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "intro.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "intro.html"), Browser(form).Url);
         }
 
         [Fact]
@@ -227,16 +240,15 @@ namespace commHelp.Tests
             Get<ToolStripButton>(form, "toolStripButton_Search").PerformClick();
             Pump(() => !Browser(form).IsBusy);
 
-            string result = ResultPage(NKEDITOR_HELP);
+            string result = File.ReadAllText(NKEDITOR_HELP + "result.html", Encoding.GetEncoding("KSC5601"));
             Assert.Contains("<title>'xml' 검색결과</title>", result);
             // Type "c" pages only, matched without case: the FAQ entry (type "f") is left out.
-            Assert.Equal(new[] { "savexml.html", "sign.html", "xmltag.html" },
-                result.Split('"').Where(s => s.EndsWith(".html")).Select(Path.GetFileName));
+            Assert.Equal(new[] { "savexml.html", "sign.html", "xmltag.html" }, ResultLinks(NKEDITOR_HELP));
             Assert.Equal(2, result.Split(new[] { "<h3" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("※ 문서 작성", result);
             Assert.Contains("※ 서식 지정", result);
             Assert.Contains("> XML서명넣기</a>", result);
-            Assert.Equal(Page(NKEDITOR_HELP + "result.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "result.html"), Browser(form).Url);
             Assert.Equal("도움말 검색완료", Status(form));
         }
 
@@ -250,9 +262,8 @@ namespace commHelp.Tests
             Raise(box, "OnKeyPress", new KeyPressEventArgs('\r'));
             Pump(() => !Browser(form).IsBusy);
 
-            Assert.Equal(new[] { "newdoc.html" },
-                ResultPage(NKEDITOR_HELP).Split('"').Where(s => s.EndsWith(".html")).Select(Path.GetFileName));
-            Assert.Equal(Page(NKEDITOR_HELP + "result.html"), Browser(form).Url);
+            Assert.Equal(new[] { "newdoc.html" }, ResultLinks(NKEDITOR_HELP));
+            Assert.Equal(new Uri(NKEDITOR_HELP + "result.html"), Browser(form).Url);
         }
 
         [Fact]
@@ -265,7 +276,7 @@ namespace commHelp.Tests
             box.Text = "없는 제목";
             search.PerformClick();
             Pump(() => !Browser(form).IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "notfound.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "notfound.html"), Browser(form).Url);
             Assert.Equal("검색어에 대한 도움말이 없습니다.", Status(form));
 
             box.Text = "   ";
@@ -293,19 +304,19 @@ namespace commHelp.Tests
 
             box.SelectedIndex = 0;
             Pump(() => !Browser(form).IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "result.html"), Browser(form).Url);
-            Assert.Contains("font.html", ResultPage(NKEDITOR_HELP));
+            Assert.Equal(new Uri(NKEDITOR_HELP + "result.html"), Browser(form).Url);
+            Assert.Equal(new[] { "font.html" }, ResultLinks(NKEDITOR_HELP));
         }
 
         [Fact]
         public void Search_from_the_caller_opens_the_first_match_or_silently_stays_home()
         {
             Form_Main form = Start("NKEditor", "xml");
-            Assert.Equal(Page(NKEDITOR_HELP + "savexml.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "savexml.html"), Browser(form).Url);
 
             List<string> boxes = MessageBoxes(() => form = Start("NKEditor", "없는 제목"));
             Assert.Empty(boxes);
-            Assert.Equal(Page(NKEDITOR_HELP + "welcom.html"), Browser(form).Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "welcom.html"), Browser(form).Url);
         }
 
         [Fact]
@@ -365,17 +376,17 @@ namespace commHelp.Tests
             Raise(browser, "OnCanGoForwardChanged", EventArgs.Empty);
             prev.PerformClick();
             Pump(() => !browser.IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "welcom.html"), browser.Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "welcom.html"), browser.Url);
             next.PerformClick();
             Pump(() => !browser.IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "intro.html"), browser.Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "intro.html"), browser.Url);
 
             int completed = 0;
             browser.DocumentCompleted += (s, e) => completed++;
             Get<ToolStripButton>(form, "toolStripButton_Refresh").PerformClick();
             Pump(() => !browser.IsBusy);
             Assert.Equal(1, completed);
-            Assert.Equal(Page(NKEDITOR_HELP + "intro.html"), browser.Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "intro.html"), browser.Url);
 
             Get<ToolStripButton>(form, "toolStripButton_GoHome").PerformClick();
             Get<ToolStripButton>(form, "toolStripButton_Stop").PerformClick();
@@ -384,7 +395,7 @@ namespace commHelp.Tests
 
             Get<ToolStripButton>(form, "toolStripButton_GoHome").PerformClick();
             Pump(() => !browser.IsBusy);
-            Assert.Equal(Page(NKEDITOR_HELP + "welcom.html"), browser.Url);
+            Assert.Equal(new Uri(NKEDITOR_HELP + "welcom.html"), browser.Url);
             Assert.Equal(2, completed);
         }
 
