@@ -5,8 +5,8 @@
 # The browser engine is the stand-in in stubs/mono-webkit.
 set -e
 cd "$(dirname "$0")"
-dotnet build -nologo -v q stubs/mono-webkit/mono-webkit.csproj >/dev/null
-dotnet build -nologo -v q src/commHelp.csproj >/dev/null
+dotnet build -nologo -v q stubs/mono-webkit/mono-webkit.csproj
+dotnet build -nologo -v q src/commHelp.csproj
 for folder in C:/KIPONET/NEW_VIEWFILE C:/KIPONET/NKEditor/Help C:/Syveto/JukeBox/evbeTor/Program C:/KIPONET/KOPATENTIN3.0; do
     mkdir -p "work/$folder"
     rm -rf "work/$folder/help"
