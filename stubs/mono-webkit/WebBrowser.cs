@@ -103,7 +103,7 @@ namespace Mono.WebKit
         public void FocusIn(FocusOption focus) { }
         public void FocusOut() { }
         public void Resize(int width, int height) { }
-        public void Shutdown() { }
+        public void Shutdown() { Stop(); }
 
         public event LoadStartedEventHandler LoadStarted;
         public event LoadCommitedEventHandler LoadCommited;
