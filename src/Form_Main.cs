@@ -329,7 +329,10 @@ namespace commHelp
                         }
 
                         // 본 Child 노드를 부모로 하는 하부 노드 세팅 요청
-                        ReadXmlIndex(child, n_Key);
+                        if (!ReadXmlIndex(child, n_Key))
+                        {
+                            return false;
+                        }
                     }
                  }
             }
@@ -535,12 +538,12 @@ namespace commHelp
 
         private void webBrowser_HelpDoc_CanGoBackChanged(object sender, EventArgs e)
         {
-            toolStripButton_PrevPage.Enabled = true;
+            toolStripButton_PrevPage.Enabled = webBrowser_HelpDoc.CanGoBack;
         }       
 
         private void webBrowser_HelpDoc_CanGoForwardChanged(object sender, EventArgs e)
         {
-            toolStripButton_NextPage.Enabled = true;
+            toolStripButton_NextPage.Enabled = webBrowser_HelpDoc.CanGoForward;
         }
 
         private void toolStripButton_NextPage_Click(object sender, EventArgs e)
@@ -866,7 +869,10 @@ namespace commHelp
                         }
 
                         // 본 Child 노드를 부모로 하는 하부 노드 검색
-                        SerachXml(child, keyWord);
+                        if (!SerachXml(child, keyWord))
+                        {
+                            return false;
+                        }
                     }
                 }
             }

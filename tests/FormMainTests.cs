@@ -371,12 +371,12 @@ namespace commHelp.Tests
             Pump(() => !browser.IsBusy);
             Assert.Equal(NKEDITOR_HELP + "intro.html", Status(form));
 
-            // Mono's WebBrowser never raises these two events; a browser that does enables the buttons.
+            // Mono's WebBrowser never raises these two events; they are raised here where a browser would.
             Raise(browser, "OnCanGoBackChanged", EventArgs.Empty);
-            Raise(browser, "OnCanGoForwardChanged", EventArgs.Empty);
             prev.PerformClick();
             Pump(() => !browser.IsBusy);
             Assert.Equal(new Uri(NKEDITOR_HELP + "welcom.html"), browser.Url);
+            Raise(browser, "OnCanGoForwardChanged", EventArgs.Empty);
             next.PerformClick();
             Pump(() => !browser.IsBusy);
             Assert.Equal(new Uri(NKEDITOR_HELP + "intro.html"), browser.Url);
