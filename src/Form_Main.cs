@@ -631,7 +631,7 @@ namespace commHelp
             toolStripStatusLabel_Msg.Text = "도움말을 검색하고 있습니다...";
 
             // searchItems is cleared above, so only this run's matches are present afterwards.
-            bool retFlag = SerachXml(xHelpElement, searchItem);
+            bool retFlag = SearchXml(xHelpElement, searchItem);
 
             if (!retFlag)                
             {
@@ -792,7 +792,7 @@ namespace commHelp
             searchItems.Clear();
 
 
-            bool retFlag = SerachXml(xHelpElement, searchItem);
+            bool retFlag = SearchXml(xHelpElement, searchItem);
 
             if (!retFlag)
             {
@@ -816,7 +816,7 @@ namespace commHelp
             webBrowser_HelpDoc.Navigate(url);
         }
 
-        private bool SerachXml(XElement element, string keyWord)
+        private bool SearchXml(XElement element, string keyWord)
         {
             // 목차에 있는 검색어를 가진 항목을 찾아낸다.
             // result.html 페이지에 검색 결과를 보여주기 위한 정보를 담는다  
@@ -869,7 +869,7 @@ namespace commHelp
                         }
 
                         // 본 Child 노드를 부모로 하는 하부 노드 검색
-                        if (!SerachXml(child, keyWord))
+                        if (!SearchXml(child, keyWord))
                         {
                             return false;
                         }
