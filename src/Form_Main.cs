@@ -574,7 +574,7 @@ namespace commHelp
 
         private void toolStripComboBox_KeyWord_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter 키 입력으로 인한 검색
                 if (toolStripComboBox_KeyWord.Text.Length > 0)
