@@ -148,7 +148,7 @@ namespace commHelp
             {
                 helpContentPath = helpSysPath + "\\help";
                 helpIndexPath   = helpContentPath + "\\" + HELP_INDEX_FILE;
-                helpHomeUrl     = helpContentPath + @"\welcom.html";
+                helpHomeUrl     = helpContentPath + @"\" + HELP_HOME_FILE;
 
 
                 // 홈 페이지 url 
