@@ -261,8 +261,7 @@ namespace commHelp
             // file loses the break between them.
             xHelpElement = XElement.Parse(msgXml);
 
-            bool flag = ReadXmlIndex(xHelpElement, "R");
-            if (!flag)
+            if (!ReadXmlIndex(xHelpElement, "R"))
             {
                 MessageBox.Show("도움말 목차를 초기화할 수 없습니다.", "목차오류");
             }
