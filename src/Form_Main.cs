@@ -34,28 +34,28 @@ namespace commHelp
        
 
         // 도움말 목차 아이콘 인덱스
-        private const int IMAGE16_CLOSE_BOOK = 0;
         /// <summary>
         /// These indexes must follow the image order in imageList_16: 0 closed book, 1 open book, 2
         /// help page, 3 pin up, 4 pin pushed.
         /// </summary>
+        private const int IMAGE16_CLOSE_BOOK = 0;
         private const int IMAGE16_OPEN_BOOK = 1;
-        private const int IMAGE16_HELP_DOC = 2;
-
-        // 도움말창 고정
-        private const int IMAGE16_PUSHPIN_UP = 3;
         /// <summary>
         /// AfterSelect treats a node as a page only by its image index, so 2 must stay reserved for
         /// link nodes.
         /// </summary>
+        private const int IMAGE16_HELP_DOC = 2;
+
+        // 도움말창 고정
+        private const int IMAGE16_PUSHPIN_UP = 3;
         private const int IMAGE16_PUSHPIN_PUSH = 4;
 
         // 도움말 확대/축소
-        private const int MAX_ZOOMIN = 300;
         /// <summary>
         /// Zoom moves in steps of 20 percent. From 100 it goes 120, 140 and so on up to 300. Going
         /// down, 60 reaches the floor of 40, and one more step to 20 is refused.
         /// </summary>
+        private const int MAX_ZOOMIN = 300;
         private const int MIN_ZOOMOUT = 40;
 
 
@@ -306,7 +306,7 @@ namespace commHelp
                         string n_Type  = child.Attribute("type").Value;
 
                         // Type "i" is a book with no page. Every other type must carry a link
-                        // attribute, or line 284 throws.
+                        // attribute, or reading it below throws.
                         if (n_Type == "i")
                         {
                             // 책 목차 형식
