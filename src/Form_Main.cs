@@ -673,7 +673,6 @@ namespace commHelp
             string beforeTitle = string.Empty;
             // Each entry is "parent title|page title|link", in tree order.
             string[] items = null;
-            string fieldValue = string.Empty;
             string url = string.Empty;
             
 
